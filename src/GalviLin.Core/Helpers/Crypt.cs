@@ -16,7 +16,7 @@ namespace GalviLin.Core.Helpers
 
         private static Encoding utf8 = Encoding.UTF8;
 
-        private static Encoding ASCII = Encoding.GetEncoding("ISO-8859-2");
+        private static Encoding latin2 = Encoding.GetEncoding("ISO-8859-2");
         /// <summary>
         /// Vygeneruje náhodný klíč o délce 1 až 9 znaků, jehož první znak v sobě nese i délku klíče
         /// </summary>
@@ -69,10 +69,10 @@ namespace GalviLin.Core.Helpers
             string content = File.ReadAllText(inputFilePath, utf8);
             // Získání hash řetězce obsahu souboru pro ochranu proti neautorizovaným úpravám
             string md5sum = GetMd5Checksum(content);
-            string encodedContent = RC4.Encrypt(ASCII, key, md5sum + "ReJ+J5YL2W7CVm4uYI7eL406ai0" + content);
+            string encodedContent = RC4.Encrypt(latin2, key, md5sum + "ReJ+J5YL2W7CVm4uYI7eL406ai0" + content);
             // Zašifrovaný obsah se spolu s klíčem a jeho délkou zašifruje ještě jednou pevným klíčem
-            string keyEncoded = RC4.Encrypt(ASCII, "LrNQvl7V4qKr4wKmE4Q8", encodedContent + key + (new string (new char[2] { (char) (key.Length + '0'), '\0' })).Substring(0, 1));
-            File.WriteAllText(outputFilePath, keyEncoded, ASCII);
+            string keyEncoded = RC4.Encrypt(latin2, "LrNQvl7V4qKr4wKmE4Q8", encodedContent + key + (new string (new char[2] { (char) (key.Length + '0'), '\0' })).Substring(0, 1));
+            File.WriteAllText(outputFilePath, keyEncoded, latin2);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace GalviLin.Core.Helpers
         {
             byte[] content = File.ReadAllBytes(filePath);
             // Nejříve se obsah souboru dešifruje pevným klíčem.
-            string contentDecoded = RC4.Decrypt(ASCII, "LrNQvl7V4qKr4wKmE4Q8", ASCII.GetString(content));
+            string contentDecoded = RC4.Decrypt(latin2, "LrNQvl7V4qKr4wKmE4Q8", latin2.GetString(content));
             // Získání délky klíče. Klíč nyní spolu s tímto číslem tvoří poslední znaky dekryptovaného obsahu
             int keyLength = contentDecoded[contentDecoded.Length - 1] - '0';
             // Získání klíče
@@ -96,7 +96,7 @@ namespace GalviLin.Core.Helpers
             }
 
             // Dešifrování obsahu nyní pomocí klíče
-            string[] realContent = RC4.Decrypt(ASCII, key, contentDecoded.Substring(0, contentDecoded.Length - keyLength - 1)).Split(new String[] { "ReJ+J5YL2W7CVm4uYI7eL406ai0" }, 2, StringSplitOptions.None);
+            string[] realContent = RC4.Decrypt(latin2, key, contentDecoded.Substring(0, contentDecoded.Length - keyLength - 1)).Split(new String[] { "ReJ+J5YL2W7CVm4uYI7eL406ai0" }, 2, StringSplitOptions.None);
             // Vytvoření hashe získaného obsahu
             string md5sum = GetMd5Checksum(realContent[1]);
 
@@ -116,7 +116,7 @@ namespace GalviLin.Core.Helpers
         {
             using (MD5 md5 = MD5.Create())
             {
-                byte[] bytestofingerprint = ASCII.GetBytes(str);
+                byte[] bytestofingerprint = latin2.GetBytes(str);
                 byte[] hashbytes = md5.ComputeHash(bytestofingerprint);
                 StringBuilder sb = new StringBuilder();
                 foreach (byte t in hashbytes)
@@ -137,7 +137,7 @@ namespace GalviLin.Core.Helpers
         {
             using (SHA1Managed sha1 = new SHA1Managed())
             {
-                byte[] hash = sha1.ComputeHash(ASCII.GetBytes(input));
+                byte[] hash = sha1.ComputeHash(latin2.GetBytes(input));
                 StringBuilder sb = new StringBuilder(hash.Length * 2);
                 foreach (byte b in hash)
                 {
