@@ -41,7 +41,7 @@ namespace GalviLin.Core.Helpers
                 } while (length < 1);
             }
 
-            return (new string(key)).Replace("\r", "");
+            return new string(key).Replace("\r", "");
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace GalviLin.Core.Helpers
             string md5sum = GetMd5Checksum(content);
             string encodedContent = RC4.Encrypt(latin2, key, md5sum + "ReJ+J5YL2W7CVm4uYI7eL406ai0" + content);
             // Zašifrovaný obsah se spolu s klíčem a jeho délkou zašifruje ještě jednou pevným klíčem
-            string keyEncoded = RC4.Encrypt(latin2, "LrNQvl7V4qKr4wKmE4Q8", encodedContent + key + (new string (new char[2] { (char) (key.Length + '0'), '\0' })).Substring(0, 1));
+            string keyEncoded = RC4.Encrypt(latin2, "LrNQvl7V4qKr4wKmE4Q8", encodedContent + key + (char)(key.Length + '0'));
             File.WriteAllText(outputFilePath, keyEncoded, latin2);
         }
 
