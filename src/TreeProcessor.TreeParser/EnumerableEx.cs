@@ -78,7 +78,7 @@ namespace TreeProcessor.TreeParser
         {
             foreach (T element in source)
             {
-            };
+            }
         }
 
         /// <summary>
